@@ -24,8 +24,8 @@ namespace Dradevio.Consoles.Domains.Extenders.Settings.ExamTagSettingsDESetting
         private BoundaryValues _gProcessHigh = new BoundaryValues();
         private BoundaryValues _gProcessLow = new BoundaryValues();
         private BoundaryValues _gProcessRotationRate = new BoundaryValues();
-        private BoundaryValues _eMaskType = new BoundaryValues();
-        private BoundaryValues _fMaskType = new BoundaryValues();
+        private BoundaryValues _eMaskSize = new BoundaryValues();
+        private BoundaryValues _fMaskSize = new BoundaryValues();
         private BoundaryValues _hsLevel = new BoundaryValues();
 
         private RGBColors _selectedLutGraphColor = new RGBColors();
@@ -61,19 +61,15 @@ namespace Dradevio.Consoles.Domains.Extenders.Settings.ExamTagSettingsDESetting
         /// </summary>
         public HpPreset PresetF { get { return _presetF; } set { _presetF = value; } }
 
-        /// <summary>
-        /// These names are unrelated to their backing fields; for example, EMaskSize is stored in
-        /// _eMaskType. XML uses the property names.
-        /// </summary>
         public BoundaryValues GProcessLow { get { return _gProcessLow; } set { _gProcessLow = value; } }
         
         public BoundaryValues GProcessHigh { get { return _gProcessHigh; } set { _gProcessHigh = value; } }
 
         public BoundaryValues GProcessRotationRate { get { return _gProcessRotationRate; } set { _gProcessRotationRate = value; } }
 
-        public BoundaryValues EMaskSize { get { return _eMaskType; } set { _eMaskType = value; } }
+        public BoundaryValues EMaskSize { get { return _eMaskSize; } set { _eMaskSize = value; } }
 
-        public BoundaryValues FMaskSize { get { return _fMaskType; } set { _fMaskType = value; } }
+        public BoundaryValues FMaskSize { get { return _fMaskSize; } set { _fMaskSize = value; } }
 
         public BoundaryValues HSLevel { get { return _hsLevel; } set { _hsLevel = value; } }
 
