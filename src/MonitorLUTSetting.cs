@@ -79,21 +79,17 @@ namespace Dradevio.Consoles.Domains.Extenders.Settings.ExamTagSettingsDESetting
     public class DefaultMonitorSetting
     {
         private string _monitorName;
-        private string _portrait_namedLUT;
+        private string _applyLUT;
 
         public string MonitorName
         {
             get { return _monitorName; }
             set { _monitorName = value; }
         }
-        /// <summary>
-        /// ApplyLUT is backed by a field named _portrait_namedLUT; the XML element name comes from
-        /// the property, not the field.
-        /// </summary>
         public string ApplyLUT
         {
-            get { return _portrait_namedLUT; }
-            set { _portrait_namedLUT = value; }
+            get { return _applyLUT; }
+            set { _applyLUT = value; }
         }
     }
 
@@ -105,7 +101,7 @@ namespace Dradevio.Consoles.Domains.Extenders.Settings.ExamTagSettingsDESetting
     {
         private string _machineName;
         private string _displayName;
-        private string _portrait_namedLUT;
+        private string _applyLUT;
 
         public string MachineName
         {
@@ -119,8 +115,8 @@ namespace Dradevio.Consoles.Domains.Extenders.Settings.ExamTagSettingsDESetting
         }
         public string ApplyLUT
         {
-            get { return _portrait_namedLUT; }
-            set { _portrait_namedLUT = value; }
+            get { return _applyLUT; }
+            set { _applyLUT = value; }
         }
     }
 }
